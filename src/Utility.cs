@@ -1,0 +1,78 @@
+using System;
+using System.Deployment.Application;
+
+namespace AppShareLibrary
+{
+    public class Utility
+    {
+        /// <summary>
+        /// URLからホスト名を取得する。
+        /// URLにホスト名がなかった時は空欄を返す。
+        /// </summary>
+        public static string GetHostUrl(string url)
+        {
+            // A null url throws at IndexOf.
+            string targetUrl = url;
+            string hostUrl = string.Empty;
+            string slash = "//";
+            string path = "/";
+            int startIndex = targetUrl.IndexOf(slash);
+
+            if (startIndex >= 0)
+            {
+                startIndex += slash.Length;
+                int searchResult;
+                searchResult = targetUrl.IndexOf(path, startIndex);
+
+                int length;
+                if (searchResult >= 0)
+                {
+                    // searchResultがマイナスでないとき
+                    // slashから、pathがある位置までをホストUrlと設定
+                    length = searchResult - startIndex;
+                }
+                else
+                {
+                    // searchResultがマイナスのとき
+                    length = targetUrl.Length - startIndex;
+                }
+
+                // ホストUrlを創設
+                hostUrl = targetUrl.Substring(startIndex, length);
+            }
+
+            return hostUrl;
+        }
+
+        /// <summary>
+        /// ApplicationDeployment.CurrentDeployment.UpdateLocationからホスト名を取得し、URLのホスト名を置き換える。
+        /// UpdateLocationが取得できない場合はURLをそのまま返す。
+        /// </summary>
+        public static string GetTargetServiceReferenceUrl(string url)
+        {
+            string host = string.Empty;
+
+            // When the program is not running as a ClickOnce deployment, host stays empty and the
+            // url is returned unchanged.
+            if (ApplicationDeployment.IsNetworkDeployed)
+            {
+                host = GetHostUrl(ApplicationDeployment.CurrentDeployment.UpdateLocation.OriginalString);
+            }
+
+            if (string.IsNullOrEmpty(host))
+            {
+                return url;
+            }
+            else
+            {
+                // Replace swaps every occurrence of the old host text in the url, not just the
+                // first one. If the url has no "//", GetHostUrl returns empty, and Replace with an
+                // empty old value throws.
+                string ret = url.Replace(GetHostUrl(url), host);
+                return ret;
+            }
+        }
+
+
+    }
+}
