@@ -65,10 +65,12 @@ namespace AppShareLibrary
             }
             else
             {
-                // Replace swaps every occurrence of the old host text in the url, not just the
-                // first one. If the url has no "//", GetHostUrl returns empty, and Replace with an
-                // empty old value throws.
-                string ret = url.Replace(GetHostUrl(url), host);
+                // Only the host right after the first "//" is replaced; a path that repeats the
+                // host name stays as it is. If the url has no "//", IndexOf finds nothing and
+                // Remove throws.
+                string oldHost = "//" + GetHostUrl(url);
+                int index = url.IndexOf(oldHost);
+                string ret = url.Remove(index, oldHost.Length).Insert(index, "//" + host);
                 return ret;
             }
         }
