@@ -2,7 +2,6 @@
 // empty). It has only the members that AppShareLibrary calls. Where ClickOnce takes the update
 // location from the deployment manifest, this takes it from the environment variable
 // CLICKONCE_UPDATE_LOCATION: the program counts as network deployed while that is set.
-using System;
 
 namespace System.Deployment.Application
 {

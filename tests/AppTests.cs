@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using System.IO;
-using AppShareLibrary;
 using Xunit;
 
 namespace AppShareLibrary.Tests

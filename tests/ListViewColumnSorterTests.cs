@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using AppShareLibrary;
 using Xunit;
 
 namespace AppShareLibrary.Tests

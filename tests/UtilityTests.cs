@@ -1,5 +1,4 @@
 using System;
-using AppShareLibrary;
 using Xunit;
 
 namespace AppShareLibrary.Tests

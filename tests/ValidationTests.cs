@@ -1,6 +1,5 @@
 using System.Globalization;
 using System.Threading;
-using AppShareLibrary;
 using Xunit;
 
 namespace AppShareLibrary.Tests
