@@ -66,11 +66,11 @@ namespace AppShareLibrary
             else
             {
                 // Only the host right after the first "//" is replaced; a path that repeats the
-                // host name stays as it is. If the url has no "//", IndexOf finds nothing and
-                // Remove throws.
+                // host name stays as it is. A url with no "//" has no host to replace and is
+                // returned as it is.
                 string oldHost = "//" + GetHostUrl(url);
                 int index = url.IndexOf(oldHost);
-                string ret = url.Remove(index, oldHost.Length).Insert(index, "//" + host);
+                string ret = index < 0 ? url : url.Remove(index, oldHost.Length).Insert(index, "//" + host);
                 return ret;
             }
         }

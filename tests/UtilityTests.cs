@@ -31,7 +31,7 @@ namespace AppShareLibrary.Tests
             try
             {
                 Assert.Equal("http://deploy01/app01/Service.svc", Utility.GetTargetServiceReferenceUrl(url));
-                Assert.ThrowsAny<ArgumentException>(() => Utility.GetTargetServiceReferenceUrl("app01/Service.svc"));
+                Assert.Equal("app01/Service.svc", Utility.GetTargetServiceReferenceUrl("app01/Service.svc"));
             }
             finally
             {
