@@ -7,7 +7,7 @@ namespace AppShareLibrary.Tests
     public class AppTests
     {
         /// <summary>
-        /// J1: another process under this process's name counts as another copy
+        /// Another process under this process's name counts as another copy
         /// </summary>
         [Fact]
         public void IsAlreadyRunning_SeesAnotherProcessOfTheSameName()

@@ -7,7 +7,7 @@ namespace AppShareLibrary.Tests
     public class ListViewColumnSorterTests
     {
         /// <summary>
-        /// J2: ListView.Sort() orders the rows by the sorter's column and direction
+        /// ListView.Sort() orders the rows by the sorter's column and direction
         /// </summary>
         [Fact]
         public void Sort_OrdersRowsByColumnAndOrder()

@@ -6,7 +6,7 @@ namespace AppShareLibrary.Tests
     public class UtilityTests
     {
         /// <summary>
-        /// J3: the host is the text between "//" and the next "/"
+        /// The host is the text between "//" and the next "/"
         /// </summary>
         [Theory]
         [InlineData("http://server01:8080/App/Service.svc", "server01:8080")]
@@ -18,7 +18,7 @@ namespace AppShareLibrary.Tests
         }
 
         /// <summary>
-        /// J4: the url keeps its own host unless the program is network deployed; then only the
+        /// The url keeps its own host unless the program is network deployed; then only the
         /// host takes the deployment's
         /// </summary>
         [Fact]

@@ -7,7 +7,7 @@ namespace AppShareLibrary.Tests
     public class ValidationTests
     {
         /// <summary>
-        /// J5: only ASCII digits pass
+        /// Only ASCII digits pass
         /// </summary>
         [Theory]
         [InlineData("0123", true)]
@@ -20,7 +20,7 @@ namespace AppShareLibrary.Tests
         }
 
         /// <summary>
-        /// J5: numbers and dates are read in the current culture
+        /// Numbers and dates are read in the current culture
         /// </summary>
         [Theory]
         [InlineData("-1.5", true, false)]
@@ -44,7 +44,7 @@ namespace AppShareLibrary.Tests
         }
 
         /// <summary>
-        /// J6: each kind of scanned code accepts its own form and refuses a near miss
+        /// Each kind of scanned code accepts its own form and refuses a near miss
         /// </summary>
         [Theory]
         [InlineData("1TBL000012345", true)]
