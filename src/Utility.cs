@@ -12,17 +12,15 @@ namespace AppShareLibrary
         public static string GetHostUrl(string url)
         {
             // A null url throws at IndexOf.
-            string targetUrl = url;
             string hostUrl = string.Empty;
             string slash = "//";
             string path = "/";
-            int startIndex = targetUrl.IndexOf(slash);
+            int startIndex = url.IndexOf(slash);
 
             if (startIndex >= 0)
             {
                 startIndex += slash.Length;
-                int searchResult;
-                searchResult = targetUrl.IndexOf(path, startIndex);
+                int searchResult = url.IndexOf(path, startIndex);
 
                 int length;
                 if (searchResult >= 0)
@@ -34,11 +32,11 @@ namespace AppShareLibrary
                 else
                 {
                     // searchResultがマイナスのとき
-                    length = targetUrl.Length - startIndex;
+                    length = url.Length - startIndex;
                 }
 
                 // ホストUrlを創設
-                hostUrl = targetUrl.Substring(startIndex, length);
+                hostUrl = url.Substring(startIndex, length);
             }
 
             return hostUrl;
@@ -70,8 +68,7 @@ namespace AppShareLibrary
                 // returned as it is.
                 string oldHost = "//" + GetHostUrl(url);
                 int index = url.IndexOf(oldHost);
-                string ret = index < 0 ? url : url.Remove(index, oldHost.Length).Insert(index, "//" + host);
-                return ret;
+                return index < 0 ? url : url.Remove(index, oldHost.Length).Insert(index, "//" + host);
             }
         }
 
